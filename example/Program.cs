@@ -100,13 +100,16 @@ public class Host
         }
         else
         {
-            MonoBehaviour script = new MonoBehaviour[] { launcher, music }.FirstOrDefault(s => s.GetType().GetMethod(words[0], Type.EmptyTypes) != null);
-            if (script == null)
+            foreach (MonoBehaviour script in new MonoBehaviour[] { launcher, music })
             {
-                Console.WriteLine("No button " + words[0]);
-                return;
+                MethodInfo button = script.GetType().GetMethod(words[0], Type.EmptyTypes);
+                if (button != null)
+                {
+                    button.Invoke(script, null);
+                    return;
+                }
             }
-            script.GetType().GetMethod(words[0], Type.EmptyTypes).Invoke(script, null);
+            Console.WriteLine("No button " + words[0]);
         }
     }
 
