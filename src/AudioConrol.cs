@@ -85,13 +85,13 @@ public class AudioConrol : MonoBehaviour
         if (mToggle.isOn == true)
         {
             onOff = true;
-            AudioListener.pause = !isMuted;
+            AudioListener.pause = isMuted;
             PlayerPrefs.SetInt("OnOff", 0x1);
         }
         else
         {
             onOff = false;
-            AudioListener.pause = isMuted;
+            AudioListener.pause = true;
             PlayerPrefs.SetInt("OnOff", 0x0);
         }
 

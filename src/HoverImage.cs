@@ -10,8 +10,10 @@ public class HoverImage : MonoBehaviour, IPointerEnterHandler, IPointerExitHandl
     public GameObject pB;
     public Image image;
     public Sprite sprite;
+    Sprite original;
 	public void OnPointerEnter(PointerEventData eventData)
 	{
+        original = image.sprite;
         image.sprite = sprite;
         pB.SetActive(true);
         Debug.Log("Mouse Enter");
@@ -19,7 +21,8 @@ public class HoverImage : MonoBehaviour, IPointerEnterHandler, IPointerExitHandl
 
 	public void OnPointerExit(PointerEventData eventData)
 	{
-        // The image keeps the hover sprite after exit; only pB is hidden.
+        // The image shows its own sprite again after exit, and pB is hidden.
+        image.sprite = original;
         pB.SetActive(false);
         Debug.Log("Mouse Exit");
     }

@@ -281,10 +281,13 @@ public class HubTests : IDisposable
         Assert.False(AudioListener.pause);
         host.Do("toggle");
         Assert.True(host.music.onOff);
-        Assert.True(AudioListener.pause);
+        Assert.False(AudioListener.pause);
         host.Do("toggle");
         Assert.False(host.music.onOff);
-        Assert.False(AudioListener.pause);
+        Assert.True(AudioListener.pause);
+        host.Do("MutePressed");
+        host.Do("toggle");
+        Assert.True(AudioListener.pause);
     }
 
     [Fact]
@@ -296,7 +299,7 @@ public class HubTests : IDisposable
         Host next = new Host(new string[0]);
         Assert.True(next.music.mToggle.isOn);
         Assert.True(next.music.onOff);
-        Assert.True(AudioListener.pause);
+        Assert.False(AudioListener.pause);
     }
 
     [Fact]
@@ -308,7 +311,7 @@ public class HubTests : IDisposable
         Assert.True(host.hover.pB.activeSelf);
         host.Do("exit");
         Assert.False(host.hover.pB.activeSelf);
-        Assert.Same(host.hover.sprite, host.hover.image.sprite);
+        Assert.Null(host.hover.image.sprite);
     }
 
     [Fact]
