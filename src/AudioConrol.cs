@@ -23,7 +23,7 @@ public class AudioConrol : MonoBehaviour
     void Start()
     {
         // A missing key reads as 0, so music starts as off until a 1 is saved.
-        if (PlayerPrefs.GetInt("OnOff") == 0x1)
+        if (PlayerPrefs.GetInt("OnOff") == 1)
         {
 
             onOff = true;
@@ -86,13 +86,13 @@ public class AudioConrol : MonoBehaviour
         {
             onOff = true;
             AudioListener.pause = isMuted;
-            PlayerPrefs.SetInt("OnOff", 0x1);
+            PlayerPrefs.SetInt("OnOff", 1);
         }
         else
         {
             onOff = false;
             AudioListener.pause = true;
-            PlayerPrefs.SetInt("OnOff", 0x0);
+            PlayerPrefs.SetInt("OnOff", 0);
         }
 
         AudioSave();
