@@ -363,23 +363,23 @@ public class Launcher : MonoBehaviour
     /// </summary>
     IEnumerator Get(string url) //version check
     {
-        using (UnityWebRequest ur = UnityWebRequest.Get(url))
+        using (UnityWebRequest request = UnityWebRequest.Get(url))
         {
             // The placeholder is set before the yield so the label shows progress for the whole
             // wait. Without it the label keeps its scene text until the response arrives.
             version.text = "Checking for updates....";
-            yield return ur.SendWebRequest();
+            yield return request.SendWebRequest();
             // isNetworkError covers connection and DNS failures, and isHttpError covers status
             // codes of 400 and above. Both end up in the same label with Unity's error string. A
             // 2xx response with an empty body still takes the success path and shows "Version "
             // alone.
-            if (ur.isNetworkError || ur.isHttpError)
+            if (request.isNetworkError || request.isHttpError)
             {
-                version.text = "Error:" + ur.error;
+                version.text = "Error:" + request.error;
             }
             else
             {
-                version.text = "Version " + ur.downloadHandler.text;
+                version.text = "Version " + request.downloadHandler.text;
             }
              
         }      
@@ -390,22 +390,22 @@ public class Launcher : MonoBehaviour
     /// </summary>
     IEnumerator GetCD(string cDonations) //current donations
     {
-        using (UnityWebRequest ura = UnityWebRequest.Get(cDonations))
+        using (UnityWebRequest request = UnityWebRequest.Get(cDonations))
         {
             currentDonations.text = "Show me the money....";
             // The wait sits inside the using block, so the request object is held for the delay
             // too. Moving the wait before the using would keep the same visible behaviour.
             yield return new WaitForSeconds(speed);
-            yield return ura.SendWebRequest();
-            if(ura.isNetworkError || ura.isHttpError)
+            yield return request.SendWebRequest();
+            if(request.isNetworkError || request.isHttpError)
             {
-                currentDonations.text = "Error:" + ura.error;
+                currentDonations.text = "Error:" + request.error;
             }
             else
             { 
                 // The body is concatenated raw. A response of "125.50" displays as "Current $
                 // 125.50", with the two spaces kept.
-                currentDonations.text = "Current $  " + ura.downloadHandler.text;
+                currentDonations.text = "Current $  " + request.downloadHandler.text;
             }
         }
     }

@@ -16,10 +16,10 @@ public class Scroll : MonoBehaviour
 
     IEnumerator ShowNext()
     {
-        // Int Range excludes the maximum, so q stays a valid index; an empty array gives 0 and
+        // Int Range excludes the maximum, so index stays valid; an empty array gives 0 and
         // fails on indexing.
-        int q = Random.Range(0, images.Length);
-        randomImage.sprite = images [q];
+        int index = Random.Range(0, images.Length);
+        randomImage.sprite = images [index];
 
         yield return new WaitForSeconds(speed);
         // Each pass starts a fresh coroutine after waiting, so pictures keep changing until this
